@@ -95,10 +95,10 @@ namespace AssegnazioneScelte
         public void AlgoritmoRandom()
         {
             //Prendo tutti gli studenti che vanno assegnati a progetto aziendale
-            //"SI" vuol dire che vanno assegnati a aziendale e metto il progetto aziendale scelto come scelta 1
+            //num. 1 vuol dire che vanno assegnati a aziendale e metto il progetto aziendale scelto come scelta 1
             for (int i = 0; i < studenti.Length; i++)
             {
-                if (studenti[i].Progetto == "SI")
+                if (studenti[i].Progetto == "1")
                 {
                     studenti[i].Assegnazione = studenti[i].Scelta1;
                     int indCorso = CercaCorso(studenti[i].Scelta1);
