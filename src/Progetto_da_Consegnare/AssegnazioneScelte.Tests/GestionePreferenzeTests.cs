@@ -55,6 +55,16 @@ namespace AssegnazioneScelte.Tests
             return "01/03/2024;Studente " + matricola + ";" + matricola + ";" + laurea + ";" + progetto + ";" + string.Join(";", scelte);
         }
 
+        /// <summary>
+        /// A e B con un posto; lo studente con progetto aziendale (A) viene dopo nel file, l'altro sceglie A poi B
+        /// </summary>
+        private GestionePreferenze CaricaDueStudenti()
+        {
+            return Carica("A;1\nB;1\nAssegnazione impossibile;0",
+                Riga("1001", "informatica", "0", "A", "B", "B", "B", "B", "", ""),
+                Riga("1002", "economia", "1", "A", "B", "B", "B", "B", "", ""));
+        }
+
         private static string[] Assegnazioni(GestionePreferenze oggetto)
         {
             return Enumerable.Range(0, oggetto.Lenght).Select(i => oggetto[i].Assegnazione).ToArray();
@@ -75,10 +85,8 @@ namespace AssegnazioneScelte.Tests
         [Test]
         public void Algoritmo_ProgettoAziendalePrimaPoiPreferenze()
         {
-            //Lo studente con progetto aziendale viene dopo nel file, ma prende lo stesso il solo posto di A
-            GestionePreferenze oggetto = Carica("A;1\nB;1\nAssegnazione impossibile;0",
-                Riga("1001", "informatica", "0", "A", "B", "B", "B", "B", "", ""),
-                Riga("1002", "economia", "1", "A", "B", "B", "B", "B", "", ""));
+            //Lo studente con progetto aziendale prende lo stesso il solo posto di A
+            GestionePreferenze oggetto = CaricaDueStudenti();
 
             oggetto.Algoritmo();
 
@@ -117,9 +125,7 @@ namespace AssegnazioneScelte.Tests
         [Test]
         public void Esporta_VirgolaEPuntoEVirgola()
         {
-            GestionePreferenze oggetto = Carica("A;1\nB;1\nAssegnazione impossibile;0",
-                Riga("1001", "informatica", "0", "A", "B", "B", "B", "B", "", ""),
-                Riga("1002", "economia", "1", "A", "B", "B", "B", "B", "", ""));
+            GestionePreferenze oggetto = CaricaDueStudenti();
             oggetto.Algoritmo();
 
             for (int num = 0; num <= 1; num++)
@@ -138,9 +144,7 @@ namespace AssegnazioneScelte.Tests
         [Test]
         public void Reset_RiportaTuttiANonAssegnati()
         {
-            GestionePreferenze oggetto = Carica("A;1\nB;1\nAssegnazione impossibile;0",
-                Riga("1001", "informatica", "0", "A", "B", "B", "B", "B", "", ""),
-                Riga("1002", "economia", "1", "A", "B", "B", "B", "B", "", ""));
+            GestionePreferenze oggetto = CaricaDueStudenti();
             oggetto.Algoritmo();
 
             oggetto.azzeraStudenti();
