@@ -91,6 +91,14 @@ namespace AssegnazioneScelte.Tests
             oggetto.Algoritmo();
 
             Assert.AreEqual(new[] { "B", "A" }, Assegnazioni(oggetto));
+
+            //Una seconda esecuzione riparte dal file: nei corsi nessuno compare due volte
+            oggetto = Carica("A;2\nAssegnazione impossibile;0", Riga("1001", "economia", "1", "A", "A", "A", "A", "A", "", ""));
+            oggetto.Algoritmo();
+            oggetto.Algoritmo();
+            oggetto.ScriviCorsi(0);
+
+            Assert.AreEqual(new[] { "A", "1001,Studente 1001,economia", "", Impossibile, "" }, File.ReadAllLines("StampaRisultatiCorsi.csv"));
         }
 
         [Test]
@@ -112,14 +120,17 @@ namespace AssegnazioneScelte.Tests
             Assert.AreEqual(1, assegnazioni.Count(a => a == "B"));
             Assert.AreEqual(3, assegnazioni.Count(a => a == Impossibile));
 
-            //Con meno studenti che posti vengono assegnati tutti
-            oggetto = Carica("A;2\nB;2\nAssegnazione impossibile;0",
+            //Con meno studenti che posti vengono assegnati tutti; una seconda esecuzione riparte dal file
+            oggetto = Carica("A;3\nB;2\nAssegnazione impossibile;0",
                 Riga("1001", "informatica", "0", "A", "B", "B", "B", "B", "", ""),
-                Riga("1002", "economia", "0", "A", "B", "B", "B", "B", "", ""));
+                Riga("1002", "economia", "1", "A", "B", "B", "B", "B", "", ""));
 
             oggetto.AlgoritmoRandom();
+            oggetto.AlgoritmoRandom();
+            oggetto.ScriviCorsi(0);
 
             CollectionAssert.DoesNotContain(Assegnazioni(oggetto), Impossibile);
+            Assert.AreEqual(1, File.ReadAllLines("StampaRisultatiCorsi.csv").Count(r => r.StartsWith("1002,")));
         }
 
         [Test]

@@ -64,6 +64,7 @@ namespace AssegnazioneScelte
 
 
                     //Carico la nuova assegnazione del file caricato nel Data Grid View
+                    dgvOut.Rows.Clear();
                     for (int i = 0; i < oggetto.Lenght; i++)
                     {
                         string[] row = { oggetto[i].Matricola, oggetto[i].NomeCognome, oggetto[i].Assegnazione };

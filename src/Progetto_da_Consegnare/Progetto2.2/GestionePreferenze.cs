@@ -94,6 +94,9 @@ namespace AssegnazioneScelte
         /// </summary>
         public void AlgoritmoRandom()
         {
+            //Riparto dal file caricato, così un'esecuzione precedente non resta nei corsi
+            azzeraStudenti();
+
             //Prendo tutti gli studenti che vanno assegnati a progetto aziendale
             //num. 1 vuol dire che vanno assegnati a aziendale e metto il progetto aziendale scelto come scelta 1
             for (int i = 0; i < studenti.Length; i++)
@@ -165,6 +168,8 @@ namespace AssegnazioneScelte
         /// </summary>
         public void Algoritmo()
         {
+            //Riparto dal file caricato, così un'esecuzione precedente non resta nei corsi
+            azzeraStudenti();
 
             //Prendo tutti gli studenti che vanno assegnati a progetto aziendale
             //num. 1 vuol dire che vanno assegnati a aziendale e metto il progetto aziendale scelto come scelta 1
