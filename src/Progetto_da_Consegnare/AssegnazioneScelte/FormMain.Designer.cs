@@ -45,7 +45,7 @@ namespace AssegnazioneScelte
             this.mnuChiudi = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuOperazioni = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEseguiAssegnazioni = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnuEsportaCVS = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuEsportaCSV = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEsporta2 = new System.Windows.Forms.ToolStripMenuItem();
             this.checkBox1 = new System.Windows.Forms.CheckBox();
             this.button1 = new System.Windows.Forms.Button();
@@ -123,7 +123,7 @@ namespace AssegnazioneScelte
             // 
             this.mnuOperazioni.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuEseguiAssegnazioni,
-            this.mnuEsportaCVS,
+            this.mnuEsportaCSV,
             this.mnuEsporta2});
             this.mnuOperazioni.Name = "mnuOperazioni";
             this.mnuOperazioni.Size = new System.Drawing.Size(159, 41);
@@ -136,12 +136,12 @@ namespace AssegnazioneScelte
             this.mnuEseguiAssegnazioni.Text = "Esegui Asseganzioni";
             this.mnuEseguiAssegnazioni.Click += new System.EventHandler(this.eventoMenu);
             // 
-            // mnuEsportaCVS
+            // mnuEsportaCSV
             // 
-            this.mnuEsportaCVS.Name = "mnuEsportaCVS";
-            this.mnuEsportaCVS.Size = new System.Drawing.Size(469, 42);
-            this.mnuEsportaCVS.Text = "Esporta CSV (Virgola)";
-            this.mnuEsportaCVS.Click += new System.EventHandler(this.eventoMenu);
+            this.mnuEsportaCSV.Name = "mnuEsportaCSV";
+            this.mnuEsportaCSV.Size = new System.Drawing.Size(469, 42);
+            this.mnuEsportaCSV.Text = "Esporta CSV (Virgola)";
+            this.mnuEsportaCSV.Click += new System.EventHandler(this.eventoMenu);
             // 
             // mnuEsporta2
             // 
@@ -210,7 +210,7 @@ namespace AssegnazioneScelte
         private ToolStripMenuItem mnuChiudi;
         private ToolStripMenuItem mnuOperazioni;
         private ToolStripMenuItem mnuEseguiAssegnazioni;
-        private ToolStripMenuItem mnuEsportaCVS;
+        private ToolStripMenuItem mnuEsportaCSV;
         private ToolStripMenuItem mnuEsporta2;
         private CheckBox checkBox1;
         private Button button1;

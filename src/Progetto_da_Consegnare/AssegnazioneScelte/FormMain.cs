@@ -16,7 +16,7 @@ namespace AssegnazioneScelte
         {
             oggetto = new GestionePreferenze();
             mnuOperazioni.Enabled = false;
-            mnuEsportaCVS.Enabled = false;
+            mnuEsportaCSV.Enabled = false;
             mnuEsporta2.Enabled = false;
             InizializzazioneDgv();
         }
@@ -70,11 +70,11 @@ namespace AssegnazioneScelte
                         string[] row = { oggetto[i].Matricola, oggetto[i].NomeCognome, oggetto[i].Assegnazione };
                         dgvOut.Rows.Add(row);
                     }
-                    mnuEsportaCVS.Enabled = true;
+                    mnuEsportaCSV.Enabled = true;
                     mnuEsporta2.Enabled = true;
 
                     break;
-                case "mnuEsportaCVS":
+                case "mnuEsportaCSV":
                     //Creazione dei file con valori separati da una virgola
                     oggetto.ScriviStudenti(0);
                     oggetto.ScriviCorsi(0);

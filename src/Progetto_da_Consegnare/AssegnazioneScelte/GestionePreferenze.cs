@@ -300,14 +300,14 @@ namespace AssegnazioneScelte
                     //Per ogni studente
                     for (int i = 0; i < studenti.Length; i++)
                         //Scrivo nel file i dati separati da la virgola
-                        sw.WriteLine(studenti[i].ToSTringCVS());
+                        sw.WriteLine(studenti[i].ToStringCSV());
                 }
                 else
                 {
                     //Per ogni studente
                     for (int i = 0; i < studenti.Length; i++)
                         //Scrivo nel file i dati separati da un punto e virgola
-                        sw.WriteLine(studenti[i].ToCVS());
+                        sw.WriteLine(studenti[i].ToCSV());
                 }
             }
         }
@@ -322,14 +322,14 @@ namespace AssegnazioneScelte
                     //Per ogni corso
                     for (int i = 0; i < corsi.Length; i++)
                         //Scrivo nel file i dati separati da la virgola
-                        sw.WriteLine(corsi[i].ToSTringCVS());
+                        sw.WriteLine(corsi[i].ToStringCSV());
                 }
                 else
                 {
                     //Per ogni corso
                     for (int i = 0; i < corsi.Length; i++)
                         //Scrivo nel file i dati separati da un punto e virgola
-                        sw.WriteLine(corsi[i].ToCVS());
+                        sw.WriteLine(corsi[i].ToCSV());
                 }
             }
         }

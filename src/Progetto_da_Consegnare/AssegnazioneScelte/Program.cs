@@ -72,7 +72,7 @@ namespace AssegnazioneScelte
         /// Metodo che serve alla scrittura dei vari componenti e del corso stesso nei file
         /// </summary>
         /// <returns>ritorna la stringa con i valori separati da , in modo da poter essere scritta correttamente nel file</returns>
-        public string ToSTringCVS()
+        public string ToStringCSV()
         {
             string stampaDati = this.Nome + "\r\n";
             for (int y = 0; y < componenti.Length; y++)
@@ -85,7 +85,7 @@ namespace AssegnazioneScelte
         /// Metodo che serve alla scrittura dei vari componenti e del corso stesso nei file
         /// </summary>
         /// <returns>ritorna una stringa le cui variabili sono divise da ;</returns>
-        public string ToCVS()
+        public string ToCSV()
         {
             string stampaDati = this.Nome + "\r\n";
             for (int y = 0; y < componenti.Length; y++)
@@ -187,7 +187,7 @@ namespace AssegnazioneScelte
         /// Metodo di ritorno per la stringa nella quale è presente nome variabile Matricola, NomeCognome e Assegnazione in modo da poterli scrivere nel file
         /// </summary>
         /// <returns>Ritorna una stringa che ha le variabili separate da una virgola</returns>
-        public string ToSTringCVS()
+        public string ToStringCSV()
         {
             return this.Matricola + "," + this.NomeCognome + "," + this.Assegnazione;
         }
@@ -195,8 +195,8 @@ namespace AssegnazioneScelte
         /// <summary>
         /// Metodo di ritorno per la stringa nella quale è presente nome variabile Matricola, NomeCognome e Assegnazione in modo da poterli scrivere nel file
         /// </summary>
-        /// <returns>Ritorna una stringa con il sistema cvs (valori e variabili separati da ;)</returns>
-        public string ToCVS()
+        /// <returns>Ritorna una stringa con il sistema csv (valori e variabili separati da ;)</returns>
+        public string ToCSV()
         {
             return this.Matricola + ";" + this.NomeCognome + ";" + this.Assegnazione;
         }
