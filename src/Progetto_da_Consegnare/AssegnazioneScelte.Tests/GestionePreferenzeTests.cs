@@ -67,7 +67,7 @@ namespace AssegnazioneScelte.Tests
 
         private static string[] Assegnazioni(GestionePreferenze oggetto)
         {
-            return Enumerable.Range(0, oggetto.Lenght).Select(i => oggetto[i].Assegnazione).ToArray();
+            return Enumerable.Range(0, oggetto.Length).Select(i => oggetto[i].Assegnazione).ToArray();
         }
 
         [Test]
@@ -77,7 +77,7 @@ namespace AssegnazioneScelte.Tests
                 "01/03/2024;Mario Rossi;1001; Informatica ;0;Progetto Alfa;Progetto Beta;Progetto Gamma;Progetto Delta;Progetto Epsilon;;",
                 "02/03/2024;Anna Neri;1002;Economia;1;Progetto Beta;Progetto Alfa;Progetto Gamma;Progetto Delta;Progetto Epsilon;Progetto Zeta;Progetto Eta");
 
-            Assert.AreEqual(2, oggetto.Lenght);
+            Assert.AreEqual(2, oggetto.Length);
             Assert.AreEqual(new[] { "1001", "Mario Rossi", "informatica" }, new[] { oggetto[0].Matricola, oggetto[0].NomeCognome, oggetto[0].Laurea });
             Assert.AreEqual(new[] { "1002", "Anna Neri", "economia" }, new[] { oggetto[1].Matricola, oggetto[1].NomeCognome, oggetto[1].Laurea });
         }

@@ -65,7 +65,7 @@ namespace AssegnazioneScelte
 
                     //Carico la nuova assegnazione del file caricato nel Data Grid View
                     dgvOut.Rows.Clear();
-                    for (int i = 0; i < oggetto.Lenght; i++)
+                    for (int i = 0; i < oggetto.Length; i++)
                     {
                         string[] row = { oggetto[i].Matricola, oggetto[i].NomeCognome, oggetto[i].Assegnazione };
                         dgvOut.Rows.Add(row);

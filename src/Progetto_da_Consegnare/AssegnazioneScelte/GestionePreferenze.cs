@@ -34,7 +34,7 @@ namespace AssegnazioneScelte
             }
         }
 
-        public int Lenght
+        public int Length
         {
             get
             {
