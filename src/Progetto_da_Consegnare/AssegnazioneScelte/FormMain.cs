@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.IO;
 
 namespace AssegnazioneScelte
 {
@@ -41,14 +40,10 @@ namespace AssegnazioneScelte
                     //apertura del file da browser
                     if (openFileDialog1.ShowDialog() == DialogResult.OK)
                     {
-                        StreamReader sr = new StreamReader(openFileDialog1.FileName);
-                        string filebrowse = openFileDialog1.FileName;
-
                         //passo nome file all'oggetto
-                        oggetto.FileName = filebrowse;
+                        oggetto.FileName = openFileDialog1.FileName;
                         oggetto.LoadFile();
                         MessageBox.Show("File caricato con successo!", "File Letto", MessageBoxButtons.OK);
-                        sr.Close();
                         mnuOperazioni.Enabled = true;
                     }
                     break;

@@ -145,8 +145,7 @@ namespace AssegnazioneScelte
 
         public int GiveMeANumber()
         {
-            var variabile = findFullStudents();
-            HashSet<int> exclude = new HashSet<int>(variabile);
+            HashSet<int> exclude = new HashSet<int>(findFullStudents());
             var range = Enumerable.Range(0, studenti.Length).Where(item => !exclude.Contains(item));
 
             int[] array = range.ToArray();
